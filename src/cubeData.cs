@@ -209,9 +209,8 @@ namespace LORRALIO
         }
         float Sm(int i)
         {
-            // Subtracting the negated pore pressure adds PP to the mean of Sx, Sy and Sz, unlike
-            // S1..S3, which subtract PP.
-            return (float)(((records[i].Sx + records[i].Sy + records[i].Sz) / 3.0) - -records[i].PP);
+            // Effective mean stress: the mean of Sx, Sy and Sz less pore pressure, as S1..S3.
+            return (float)(((records[i].Sx + records[i].Sy + records[i].Sz) / 3.0) - records[i].PP);
         }
         float S1minusS3NSm(int i)
         {

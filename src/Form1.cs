@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using plotData;
 
 namespace LORRALIO {
     /// <summary>
@@ -22,6 +23,8 @@ namespace LORRALIO {
         // The tests the list shows, in its order.
         List<Inventory> lShown = new List<Inventory>();
         MyNewClass keyHelper = new MyNewClass();
+        // The test values the X and Y lists offer, in their order.
+        List<testValues> plotChoices = new List<testValues>();
 
         public Form1() {
             InitializeComponent();
@@ -75,6 +78,7 @@ namespace LORRALIO {
                 listBoxTests.Items.Add(inv.fileSpec.relativePath());
             }
             showDetails();
+            refreshPlotChoices();
         }
         void showDetails() {
             if (listBoxTests.SelectedIndex < 0) {
@@ -88,6 +92,7 @@ namespace LORRALIO {
         }
         private void listBoxTests_SelectedIndexChanged(object sender, EventArgs e) {
             showDetails();
+            refreshPlotChoices();
         }
         /// <summary>
         /// The selected tests, or null when none is selected.
@@ -110,6 +115,85 @@ namespace LORRALIO {
         }
         private void siUnitsToolStripMenuItem_CheckedChanged(object sender, EventArgs e) {
             OSP.bSIUnits = siUnitsToolStripMenuItem.Checked;
+            rebuildPlot();
+        }
+        /// <summary>
+        /// Offers the test values that apply to every kind of selected test, keeping the chosen
+        /// ones where they still apply.
+        /// </summary>
+        void refreshPlotChoices() {
+            List<Inventory> l = selectedTests() ?? new List<Inventory>();
+            bool cube = l.Exists(i => i.fileSpec.DataFormat == DataFormat.CUBE);
+            bool hc = l.Exists(i => i.fileSpec.DataFormat != DataFormat.CUBE);
+            plotChoices = testValuesTable.dV.Where(t => (cube || hc) && (!cube || t.bCU) && (!hc || t.bHC)).ToList();
+            foreach (ComboBox cb in new[] { comboBoxX, comboBoxY }) {
+                object chosen = cb.SelectedItem;
+                cb.Items.Clear();
+                foreach (testValues t in plotChoices) cb.Items.Add(t.description);
+                cb.SelectedIndex = chosen == null ? -1 : cb.Items.IndexOf(chosen);
+            }
+            rebuildPlot();
+        }
+        private void comboBoxAxis_SelectedIndexChanged(object sender, EventArgs e) {
+            rebuildPlot();
+        }
+        int recordCount(Inventory inv) {
+            int i = inv.fileSpec.arraryIndex;
+            return inv.fileSpec.DataFormat == DataFormat.CUBE ? invs.cubeDA.cubeArray[i].count : invs.hcDA.hcArray[i].count;
+        }
+        float testValue(Inventory inv, fuTag tag, int j) {
+            int i = inv.fileSpec.arraryIndex;
+            return inv.fileSpec.DataFormat == DataFormat.CUBE ? invs.cubeDA.cubeArray[i].swStCube(tag, j) : invs.hcDA.hcArray[i].swStHC(tag, j);
+        }
+        string axisTitle(testValues t) {
+            return t.description + " (" + (OSP.bSIUnits ? t.unit : t.USUnit) + ")";
+        }
+        /// <summary>
+        /// One series per selected test, one point per record, for the chosen X and Y.
+        /// </summary>
+        void rebuildPlot() {
+            List<Inventory> l = selectedTests();
+            if (l == null || comboBoxX.SelectedIndex < 0 || comboBoxY.SelectedIndex < 0) {
+                xyPlot1.data = null;
+            } else {
+                testValues tx = plotChoices[comboBoxX.SelectedIndex], ty = plotChoices[comboBoxY.SelectedIndex];
+                chartData cd = new chartData(l.Count, ty.description + " vs " + tx.description, axisTitle(tx), axisTitle(ty));
+                for (int k = 0; k < l.Count; k++) {
+                    cd.series[k] = new dataSeries(l[k].fileSpec.relativePath(), recordCount(l[k]));
+                    for (int j = 0; j < cd.series[k].count; j++)
+                        cd.series[k].pointDs[j] = new pointD(testValue(l[k], tx.dVT, j), testValue(l[k], ty.dVT, j));
+                }
+                xyPlot1.data = cd;
+                applyPlotMenu();
+            }
+            xyPlot1.Invalidate();
+        }
+        private void plotMenuItem_Click(object sender, EventArgs e) {
+            ToolStripMenuItem[] granularity = { coarseToolStripMenuItem, mediumToolStripMenuItem, fineToolStripMenuItem };
+            if (granularity.Contains(sender)) {
+                foreach (ToolStripMenuItem mi in granularity) mi.Checked = mi == sender;
+            }
+            applyPlotMenu();
+            xyPlot1.Invalidate();
+        }
+        void applyPlotMenu() {
+            plotProperties pp = xyPlot1.properties;
+            pp.colorTheme = darkThemeToolStripMenuItem.Checked ? xyPlot.ColorTheme.dark : xyPlot.ColorTheme.light;
+            pp.enableLegend = legendToolStripMenuItem.Checked;
+            pp.enableCrosshair = crosshairToolStripMenuItem.Checked;
+            pp.mouseWheelZoom = wheelZoomToolStripMenuItem.Checked;
+            pp.xAxisZoom = xAxisZoomToolStripMenuItem.Checked;
+            pp.yAxisZoom = yAxisZoomToolStripMenuItem.Checked;
+            pp.intervalGranularity = coarseToolStripMenuItem.Checked ? xyPlot.IntervalGranularity.coarse :
+                fineToolStripMenuItem.Checked ? xyPlot.IntervalGranularity.fine : xyPlot.IntervalGranularity.medium;
+            if (xyPlot1.data == null) return;
+            xyPlot1.data.style = pointsToolStripMenuItem.Checked ? chartData.PlotStyle.LinesWithPoints : chartData.PlotStyle.Lines;
+            chartData.chartProperites cp = xyPlot1.data.cProporties;
+            // A zoomed range does not carry over when an axis turns log or linear.
+            if (cp.axisXIsLog != logXToolStripMenuItem.Checked) cp.axisXmin = cp.axisXmax = double.NaN;
+            if (cp.axisYIsLog != logYToolStripMenuItem.Checked) cp.axisYmin = cp.axisYmax = double.NaN;
+            cp.axisXIsLog = logXToolStripMenuItem.Checked;
+            cp.axisYIsLog = logYToolStripMenuItem.Checked;
         }
     }
 }

@@ -4,10 +4,10 @@ using LORRALIO;
 using Xunit;
 
 public class Form1Tests {
-    static T find<T>(Control c, string name) where T : Control {
+    internal static T find<T>(Control c, string name) where T : Control {
         return (T)c.Controls.Find(name, true).Single();
     }
-    static ToolStripMenuItem menu(Form1 f, string name) {
+    internal static ToolStripMenuItem menu(Form1 f, string name) {
         // Mono's Find does not look into drop-down items.
         var items = f.MainMenuStrip.Items.Cast<ToolStripItem>();
         return items.Concat(items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()))

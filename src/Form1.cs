@@ -25,6 +25,8 @@ namespace LORRALIO {
         MyNewClass keyHelper = new MyNewClass();
         // The test values the X and Y lists offer, in their order.
         List<testValues> plotChoices = new List<testValues>();
+        // Set while the X and Y lists are refilled, when their indexes may not match plotChoices.
+        bool refillingPlotChoices;
 
         public Form1() {
             InitializeComponent();
@@ -126,16 +128,18 @@ namespace LORRALIO {
             bool cube = l.Exists(i => i.fileSpec.DataFormat == DataFormat.CUBE);
             bool hc = l.Exists(i => i.fileSpec.DataFormat != DataFormat.CUBE);
             plotChoices = testValuesTable.dV.Where(t => (cube || hc) && (!cube || t.bCU) && (!hc || t.bHC)).ToList();
+            refillingPlotChoices = true;
             foreach (ComboBox cb in new[] { comboBoxX, comboBoxY }) {
                 object chosen = cb.SelectedItem;
                 cb.Items.Clear();
                 foreach (testValues t in plotChoices) cb.Items.Add(t.description);
                 cb.SelectedIndex = chosen == null ? -1 : cb.Items.IndexOf(chosen);
             }
+            refillingPlotChoices = false;
             rebuildPlot();
         }
         private void comboBoxAxis_SelectedIndexChanged(object sender, EventArgs e) {
-            rebuildPlot();
+            if (!refillingPlotChoices) rebuildPlot();
         }
         int recordCount(Inventory inv) {
             int i = inv.fileSpec.arraryIndex;

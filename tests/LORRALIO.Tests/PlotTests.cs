@@ -51,6 +51,12 @@ public class PlotTests {
 
             list.ClearSelected();
             Assert.Null(Form1Tests.find<xyPlot>(f, "xyPlot1").data);
+
+            // The last cube entry lies past the end of the shorter cube-and-HC list.
+            plot(f, "Volumetric Strain", "Calculated b Value", 0);
+            list.SetSelected(2, true);
+            Assert.Equal("Calculated b Value", Form1Tests.find<ComboBox>(f, "comboBoxY").SelectedItem);
+            Assert.Equal(f.invs.hcDA.hcArray[0].swStHC(fuTag.calBValue, 3), Form1Tests.find<xyPlot>(f, "xyPlot1").data.series[1].pointDs[3].Y);
         }
     }
 

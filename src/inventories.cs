@@ -30,7 +30,8 @@ namespace LORRALIO
             // create array of inventory
             this.aInventory = new List<Inventory>();
 
-            this.aInventory = loadInventoryData();
+            // a data set that cannot be read leaves the inventory empty
+            this.aInventory = loadInventoryData() ?? this.aInventory;
 
             loadInvGroupSortedArray(invGroups, aInventory);
 

@@ -6,6 +6,7 @@ namespace LORRALIO {
             if (disposing && (components != null)) {
                 components.Dispose();
             }
+            if (disposing) { underLineFont.Dispose(); }
             base.Dispose(disposing);
         }
 

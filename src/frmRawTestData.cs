@@ -36,6 +36,8 @@ namespace LORRALIO {
 
         public RichTextBox rtbAscii = new RichTextBox();
         List<List<fuTag>> lfuTag = new List<List<fuTag>>();
+        // One underline font serves every match of every unit row; it is disposed with the form.
+        Font underLineFont = new Font("Courier New", 14, FontStyle.Underline);
         public frmRawTestData() {
             InitializeComponent();
         }
@@ -344,7 +346,7 @@ namespace LORRALIO {
                 if (i != -1) {
                     richTextBox1.SelectionStart = i;
                     richTextBox1.SelectionLength = s.Length;
-                    richTextBox1.SelectionFont = new Font("Courier New", 14, FontStyle.Underline);
+                    richTextBox1.SelectionFont = underLineFont;
                     richTextBox1.SelectionLength = 0; 
                     i += s.Length;
                 }

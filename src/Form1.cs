@@ -22,7 +22,7 @@ namespace LORRALIO {
         public Inventories invs;
         // The tests the list shows, in its order.
         List<Inventory> lShown = new List<Inventory>();
-        MyNewClass keyHelper = new MyNewClass();
+        InventoryCounter keyHelper = new InventoryCounter();
         // The test values the X and Y lists offer, in their order.
         List<testValues> plotChoices = new List<testValues>();
         // Set while the X and Y lists are refilled, when their indexes may not match plotChoices.

@@ -180,7 +180,7 @@ namespace LORRALIO
 
         private static void loadInvGroupSortedArray(List<invGroup> invGroups, List<Inventory> Inventory)
         {
-            var getHelper = new MyNewClass();
+            var getHelper = new InventoryCounter();
             invGroups.Add(new invGroup(
                 TestingProperty.DataFormat,
                 new SortedDictionary<string, int>(
@@ -284,9 +284,9 @@ namespace LORRALIO
     }
 
     /// <summary>
-    /// this class is created to provide a new getInventory help function class
+    /// Counts the tests of an inventory list by their key for a testing property
     /// </summary>
-    class MyNewClass
+    class InventoryCounter
     {
         public Dictionary<string, int> getCollection(List<Inventory> lInv, TestingProperty TP)
         {

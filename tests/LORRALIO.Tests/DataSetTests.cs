@@ -32,7 +32,7 @@ public class DataSetTests {
         Assert.Equal(2, byFormat["HC"]);
         Assert.Equal(2, InventoryHelpFunction.getEnumCount(lInv, RelativeDensity.VOID3)["Dense"]);
         Assert.Equal(new Dictionary<int, int> { { 100, 2 }, { 200, 2 } }, lInv[0].getECPCount(lInv));
-        Assert.Equal(new Dictionary<int, int> { { 25, 2 }, { 50, 1 }, { 75, 1 } }, new MyNewClass().getbValueCount(lInv));
+        Assert.Equal(new Dictionary<int, int> { { 25, 2 }, { 50, 1 }, { 75, 1 } }, new InventoryCounter().getbValueCount(lInv));
 
         Assert.Equal(3, invs.getMasterIndex("HC", 1));
         Assert.Equal(-1, invs.getMasterIndex("HC", 2));

@@ -18,11 +18,11 @@ namespace LORRALIO {
         /// Factors are per SI unit. For example, 1 cm is 0.3937 in, and 1 gm/cc is 62.43 lb/ft^3.
         /// </summary>
         public readonly conversionStruct[] conSIUS = new conversionStruct[] {
-            new conversionStruct(convertUnits.cm_in,   0.3937098F, "cm",   "in"),
+            new conversionStruct(convertUnits.cm_in,   Constants.cm_in, "cm",   "in"),
             new conversionStruct(convertUnits.cm2_in2, 0.155000311F, "cm^2", "in^2"),
-            new conversionStruct(convertUnits.cm3_in3, 0.0610237F, "cc",   "in^3"),
-            new conversionStruct(convertUnits.gm_lb   ,0.002204620F, "gm",   "lb"),
-            new conversionStruct(convertUnits.gmcc_lbft3,62.42796308F,"gm/cc","lb/ft^3")
+            new conversionStruct(convertUnits.cm3_in3, Constants.cc_in3, "cc",   "in^3"),
+            new conversionStruct(convertUnits.gm_lb   ,Constants.gm_lb, "gm",   "lb"),
+            new conversionStruct(convertUnits.gmcc_lbft3,Constants.gmcc_lbcf,"gm/cc","lb/ft^3")
         };
         public Inventory inv;
         public bool bSIunits;
@@ -32,7 +32,7 @@ namespace LORRALIO {
         /// <summary>
         /// This is 180/π. For example, 0.7854 rad is 45.0 deg.
         /// </summary>
-        public float RadToDeg = 57.29577951F;
+        public float RadToDeg = Constants.Rad_Degrees;
 
         public RichTextBox rtbAscii = new RichTextBox();
         List<List<fuTag>> lfuTag = new List<List<fuTag>>();

@@ -115,7 +115,7 @@ namespace LORRALIO
         /// </summary>
         private float GamThetaZ(int i)
         {
-            return (records[i].Ro * (float)0.0174533 * Rmean(i) / (height - records[i].Ad));
+            return (records[i].Ro * Constants.Degrees_Rad * Rmean(i) / (height - records[i].Ad));
         } // end GamThetaZ
 
         enum sign { plus, minus }
@@ -420,7 +420,7 @@ namespace LORRALIO
                 double denom = records[i].Cp - records[0].Cp - (records[i].Pp - records[0].Pp);
                 denom = SigAx(i) - denom;
                 r = numer / denom;
-                r = Math.Atan(r) / 2.0 * 57.29578F;
+                r = Math.Atan(r) / 2.0 * Constants.Rad_Degrees;
                 if (denom < 0)
                 { r = 90 + r; }
             }

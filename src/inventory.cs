@@ -20,7 +20,7 @@ namespace LORRALIO
         public static string convertECPtoNorm(float value)
         {
             int a = (int)value;
-            return a.ToString("D3") + " (" + (a * 0.1450377f).ToString("0.0") + ")";
+            return a.ToString("D3") + " (" + (a * Constants.kPa_Psi).ToString("0.0") + ")";
         }
 
         public static string convertbValuetoNorm(float value)

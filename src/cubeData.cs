@@ -5,7 +5,7 @@ namespace LORRALIO
     [Serializable]
     public class cubeData
     {
-        const float FZERO = (float)0.0;
+        const float FZERO = 0.0F;
         public int count { get; set; }
         public string externalFileName { get; set; }                        // The name of the file with the actual data in it.
         public string internalTestName { get; set; }                        // The name internal to the file, also stored as a separate file name
@@ -34,21 +34,21 @@ namespace LORRALIO
             // Angle whose squared sine equals b: b = 0.25 gives asin(0.5) ≈ 0.5236 rad. A negative
             // b yields -1 as a marker, which SigAx and Tau test through b_Value and Gamma through
             // Angle() > 0.
-            return b_Value >= 0 ? (float)Math.Asin(Math.Sqrt((double)b_Value)) : (float) -1.0;
+            return b_Value >= 0 ? (float)Math.Asin(Math.Sqrt(b_Value)) : -1.0F;
         }
         float Ex(int i)
         {
             // True (logarithmic) strain relative to the first record, positive when the sample
             // shortens: Lx 100 -> 95 gives ln(100/95) ≈ 0.0513. Out-of-range indexes give 0.
-            return i > -1 && i < count ? (float)Math.Log((double)(records[0].Lx / records[i].Lx)) : 0;
+            return i > -1 && i < count ? (float)Math.Log(records[0].Lx / records[i].Lx) : 0;
         }
         float Ey(int i)
         {
-            return i > -1 && i < count ? (float)Math.Log((double)(records[0].Ly / records[i].Ly)) : 0;
+            return i > -1 && i < count ? (float)Math.Log(records[0].Ly / records[i].Ly) : 0;
         }
         float Ez(int i)
         {
-            return i > -1 && i < count ? (float)Math.Log((double)(records[0].Lz / records[i].Lz)) : 0;
+            return i > -1 && i < count ? (float)Math.Log(records[0].Lz / records[i].Lz) : 0;
         }
         float EpsV(int i)
         {
@@ -275,7 +275,7 @@ namespace LORRALIO
             // When S1 equals S3 the quotient is 0/0, NaN, and the stored b value is returned
             // instead; a nonzero S2 - S3 over zero gives infinity, which is returned as is.
             float tB = (float) ((double)(S2(i) - S3(i)) / (S1(i) - S3(i)));
-            return float.IsNaN(tB) ? (float)b_Value : tB;
+            return float.IsNaN(tB) ? b_Value : tB;
         }
         float q(int i)
         {

@@ -24,8 +24,8 @@ namespace LORRALIO
         public float meanRadius { get; set; }
         public hcDataRecord[] records { get; set; }
 
-        const float FZERO = (float)0.00;
-        const float iota = (float)0.000001;
+        const float FZERO = 0.00F;
+        const float iota = 0.000001F;
 
         /// <summary>
         /// The records array is allocated with nulls; every slot must be filled before any derived
@@ -94,9 +94,7 @@ namespace LORRALIO
         /// </summary>
         private float EpsR(int i)
         {
-            double u = (EpsV(i) - EpsZ(i)) / 2;
-
-            return (float)u;
+            return (EpsV(i) - EpsZ(i)) / 2;
         } // end EpsR
         /// <summary>
         /// The unit flag picks the factor 1000 or 12 on torque over (Rmean times area).
@@ -268,8 +266,7 @@ namespace LORRALIO
                 double inc1 = (S1(i) + S1(i - 1)) / 2.0 - S1(0);
                 double inc2 = (S2(i) + S2(i - 1)) / 2.0 - S2(0);
                 double inc3 = (S3(i) + S3(i - 1)) / 2.0 - S3(0);
-                double IncDone = inc1 * IE1(i) + inc2 * IE2(i) + inc3 * IE3(i);
-                return (IncDone);
+                return (inc1 * IE1(i) + inc2 * IE2(i) + inc3 * IE3(i));
             }
             return 0.0;
         } // end DevIncWorkDonePerUnitVolumne
@@ -293,8 +290,7 @@ namespace LORRALIO
                 double inc1 = (S1(i) + S1(i - 1)) / 2.0;
                 double inc2 = (S2(i) + S2(i - 1)) / 2.0;
                 double inc3 = (S3(i) + S3(i - 1)) / 2.0;
-                double IncDone = inc1 * IE1(i) + inc2 * IE2(i) + inc3 * IE3(i);
-                return (IncDone);
+                return (inc1 * IE1(i) + inc2 * IE2(i) + inc3 * IE3(i));
             }
             return 0.0;
         } // end IncWorkDonePerUnitVolumne
@@ -333,7 +329,6 @@ namespace LORRALIO
         /// </summary>
         private float TanModAx2(int i)
         {
-            int count = this.count;
             if (i == 0)
             {
                 return ((SigAx(1) * EpsZ(2) * EpsZ(2) - SigAx(2) * EpsZ(1) * EpsZ(1)) / (EpsZ(1) * EpsZ(2) * EpsZ(2) - EpsZ(2) * EpsZ(1) * EpsZ(1)));
@@ -366,7 +361,6 @@ namespace LORRALIO
         /// </summary>
         private float TanModSh2(int i)
         {
-            int count = this.count;
             if (i == 0)
             {
                 return ((TauThetaZ(1) * GamThetaZ(2) * GamThetaZ(2) - TauThetaZ(2) * GamThetaZ(1) * GamThetaZ(1)) / (GamThetaZ(1) * GamThetaZ(2) * GamThetaZ(2) - GamThetaZ(2) * GamThetaZ(1) * GamThetaZ(1)));
@@ -437,7 +431,7 @@ namespace LORRALIO
             switch (Tag)
             {
                 case fuTag.DPN: { return (j + 1); }
-                case fuTag.Time: { return ((float)0.0); }
+                case fuTag.Time: { return (0.0F); }
                 case fuTag.Area: { return (Area(j)); }
                 case fuTag.Rmean: { return (Rmean(j)); }
                 case fuTag.Height: { return (Height(j)); }

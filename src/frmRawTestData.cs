@@ -132,7 +132,7 @@ namespace LORRALIO {
         }
         void DisplayCube(int i) {
             StringBuilder sb = new StringBuilder();
-            List<string> boldStrings = new List<string>();
+            List<string> unitRows = new List<string>();
 
             cubeData cD = cubeDA.cubeArray[i];
             // The volume comes from the first record's lengths only. For a 10 x 10 x 10 cube, V =
@@ -176,7 +176,7 @@ namespace LORRALIO {
             foreach(var lfT in lfuTag) {
                 lVT.Clear();
                 foreach (var fut in lfT) { lVT.Add(fut); }
-                boldStrings.Add(pushCubeContent(sb, cD, lVT)); 
+                unitRows.Add(pushCubeContent(sb, cD, lVT)); 
             }
 
             richTextBox1.Text += sb.ToString();
@@ -185,7 +185,7 @@ namespace LORRALIO {
             rtbAscii.Rtf = richTextBox1.Rtf;
             // Assigning Rtf replaces all formatting. Underlining has to be applied after this and
             // after the "xxp" restore, or it is lost.
-            richTextBox1.Rtf = swapGreekSymbols(richTextBox1.Rtf.ToString());
+            richTextBox1.Rtf = swapGreekSymbols(richTextBox1.Rtf);
             richTextBox1.Rtf = richTextBox1.Rtf.Replace("xxp", "Exp");
 
             // Refreshing the box here comes before the selection changes that follow.
@@ -193,7 +193,7 @@ namespace LORRALIO {
             // Underlining is applied to every stored unit row only now, because only now is the
             // final text in the box. A row that appears in several tables is underlined wherever
             // it occurs, and repeating a row is harmless.
-            foreach(var s in boldStrings) {
+            foreach(var s in unitRows) {
                 setUnderLine(s);
             }
             richTextBox1.SelectionStart = 0;
@@ -202,7 +202,7 @@ namespace LORRALIO {
         }
         void DisplayHC(int i) {
             StringBuilder sb = new StringBuilder();
-            List<string> boldStrings = new List<string>();
+            List<string> unitRows = new List<string>();
             hollowCylinderData hcD = hcDA.hcArray[i];
             float bValue=inv.testingSpec.bValue;
 
@@ -238,16 +238,16 @@ namespace LORRALIO {
             foreach (var lfT in lfuTag) {
                 lVT.Clear();
                 foreach (var fut in lfT) { lVT.Add(fut); }
-                boldStrings.Add(pushHCContent(sb, hcD, lVT));
+                unitRows.Add(pushHCContent(sb, hcD, lVT));
             }
 
             richTextBox1.Text += sb.ToString();
             rtbAscii.Rtf = richTextBox1.Rtf;
-            richTextBox1.Rtf = swapGreekSymbols(richTextBox1.Rtf.ToString());
+            richTextBox1.Rtf = swapGreekSymbols(richTextBox1.Rtf);
             richTextBox1.Rtf = richTextBox1.Rtf.Replace("xxp", "Exp");
 
             richTextBox1.Refresh();//' bombs without this in Win7-64
-            foreach (var s in boldStrings) {
+            foreach (var s in unitRows) {
                 setUnderLine(s);
             }
             richTextBox1.SelectionStart = 0;
@@ -383,11 +383,11 @@ namespace LORRALIO {
         }
         private void printToolStripMenuItem_Click(object sender, EventArgs e) {
             // A separate box is printed, so the screen's colours and 14 pt font are not changed.
-            RichTextBox row = new RichTextBox();
-            row.Rtf = rtbAscii.Rtf;
-            row.ForeColor = System.Drawing.Color.Black;
-            row.BackColor = System.Drawing.Color.White;
-            row.Font = new Font("Courier New", 10, FontStyle.Regular); //preserve 120 character line
+            RichTextBox printBox = new RichTextBox();
+            printBox.Rtf = rtbAscii.Rtf;
+            printBox.ForeColor = System.Drawing.Color.Black;
+            printBox.BackColor = System.Drawing.Color.White;
+            printBox.Font = new Font("Courier New", 10, FontStyle.Regular); //preserve 120 character line
             PrintDialog pd1 = new PrintDialog();
             PrintDocument pd = new PrintDocument();
             pd1.Document = pd;
@@ -403,7 +403,7 @@ namespace LORRALIO {
             pd1.PrinterSettings.PrintRange = PrintRange.SomePages;
 
             if (pd1.ShowDialog() == DialogResult.OK) {
-                row.Print(pd.PrinterSettings);
+                printBox.Print(pd.PrinterSettings);
             }
         }
 

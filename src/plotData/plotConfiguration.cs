@@ -247,22 +247,22 @@ namespace plotData
         /// </summary>
         private static double niceNum(double range, bool round)
         {
-            // For any positive finite range, einer falls in [1, 10).
+            // For any positive finite range, fraction falls in [1, 10).
             double tens = Math.Pow(10, Math.Floor(Math.Log10(range)));
-            double einer = range / tens;
+            double fraction = range / tens;
 
             double n;     // nice, rounded fraction
             if (round)
             {
-                if (einer < 1.5)
+                if (fraction < 1.5)
                 {
                     n = 1;
                 }
-                else if (einer < 3)
+                else if (fraction < 3)
                 {
                     n = 2;
                 }
-                else if (einer < 7)
+                else if (fraction < 7)
                 {
                     n = 5;
                 }
@@ -273,15 +273,15 @@ namespace plotData
             }
             else
             {
-                if (einer <= 1)
+                if (fraction <= 1)
                 {
                     n = 1;
                 }
-                else if (einer <= 2)
+                else if (fraction <= 2)
                 {
                     n = 2;
                 }
-                else if (einer <= 5)
+                else if (fraction <= 5)
                 {
                     n = 5;
                 }
